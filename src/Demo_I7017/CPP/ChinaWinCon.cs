@@ -100,16 +100,16 @@ namespace Wincon
         private class LANNOTRA
         {
             [DllImport("WinconSDK.dll")]
-                 public static extern void GetOSversion(Array lpVersion);
+                 public static extern void GetOSversion([In, Out] char[] lpVersion);
 
             [DllImport("WinconSDK.dll")]
-                 public static extern void GetSDKversion(Array lpVersion);
+                 public static extern void GetSDKversion([In, Out] char[] lpVersion);
 
             [DllImport("WinconSDK.dll")]
-                 public static extern short GetNameOfModule(int slot, Array string1);
+                 public static extern short GetNameOfModule(int slot, byte[] string1);
 
             [DllImport("WinconSDK.dll")]
-                 public static extern short GetSystemSerialNumber(Array string1);
+                 public static extern short GetSystemSerialNumber(byte[] string1);
 
             [DllImport("WinconSDK.dll")]
                  public static extern byte IoReadByte(uint address);
@@ -868,7 +868,7 @@ namespace Wincon
             public static float CurrentOutReadBack(int slot, int ch)
             {
                 short n = LANNOTRA.I8024_CurrentHexOutReadBack(slot, ch);
-                float value = (float)((n / 16383f) * 20);
+                float value = (float)(((n - 8192f) / 8191f) * 20);
                 return (value);
             }
         }
@@ -1387,6 +1387,7 @@ namespace Wincon
                 wBuf[2] = 0x87040;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
+                wBuf[5] = channel;
                 wBuf[6] = 0;
 
                 System.ChangeSlotTo87K(slot);
@@ -1517,6 +1518,7 @@ namespace Wincon
                 wBuf[2] = 0x87051;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
+                wBuf[5] = channel;
                 wBuf[6] = 0;
 
                 System.ChangeSlotTo87K(slot);
