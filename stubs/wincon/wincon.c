@@ -35,6 +35,14 @@ static struct slot *at(int slot) { return (&slots[slot & 7]); }
 static struct slot *used(int slot) { return ((slot >= 0 && slot < 8 && slots[slot].name[0]) ? &slots[slot] : NULL); }
 static int is_card(int slot, const char *name) { return (used(slot) && strcmp(slots[slot].name, name) == 0); }
 static DWORD count(struct slot *s, int ch) { return ((DWORD)(long long)(s->cnt[ch & 7] - s->base[ch & 7])); }
+static void clear_count(struct slot *s, int ch) { s->base[ch & 7] = s->cnt[ch & 7]; }
+static struct slot *module87(BYTE port) { return (com_open[port] ? used(slot87) : NULL); }
+
+static int hex2(const char *p)
+{
+    char h[3] = {p[0], p[1], 0};
+    return ((int)strtol(h, NULL, 16));
+}
 
 static void read_list(char *p, double *v)
 {
@@ -59,7 +67,7 @@ static void text(char *dst, char *p)
 __attribute__((constructor)) static void load_rack(void)
 {
     const char *path = getenv("WINCON_RACK");
-    char line[512], key[16], hex[3] = {0};
+    char line[512], key[16];
     int n, m, s;
     FILE *f = fopen(path ? path : "rack.txt", "r");
 
@@ -76,10 +84,7 @@ __attribute__((constructor)) static void load_rack(void)
             text(sdk_text, line + n);
         else if (strcmp(key, "serial") == 0)
             for (int i = 0; i < 8 && line[n + 2 * i + 1]; i++)
-            {
-                memcpy(hex, line + n + 2 * i, 2);
-                serial[i] = (BYTE)strtoul(hex, NULL, 16);
-            }
+                serial[i] = (BYTE)hex2(line + n + 2 * i);
         else if (sscanf(line + n, "%d%n", &s, &m) == 1 && s >= 0 && s < 8)
         {
             char *p = line + n + m;
@@ -198,7 +203,7 @@ static BYTE registration(BYTE no, int slot, const char *name)
     return (1);
 }
 BYTE i8090_REGISTRATION(BYTE no, int slot) { return (registration(no, slot, "8090")); }
-void i8090_RESET_ENCODER32(BYTE no, BYTE axis) { card(no)->base[axis & 7] = card(no)->cnt[axis & 7]; }
+void i8090_RESET_ENCODER32(BYTE no, BYTE axis) { clear_count(card(no), axis); }
 void i8090_RESET_ENCODER(BYTE no, BYTE axis) { i8090_RESET_ENCODER32(no, axis); }
 void i8090_INIT_CARD(BYTE no, BYTE x_mode, BYTE y_mode, BYTE z_mode) { memcpy(card(no)->base, card(no)->cnt, sizeof(card(no)->cnt)); }
 int i8090_GET_ENCODER32(BYTE no, BYTE axis) { return ((int)count(card(no), axis)); }
@@ -251,7 +256,7 @@ int i8080_ReadCntUp(int slot, int ch, DWORD *cnt, WORD *overflow)
     return (0);
 }
 int i8080_ReadCntUpDown(int slot, int ch, DWORD *cnt, WORD *overflow) { return (i8080_ReadCntUp(slot, ch, cnt, overflow)); }
-int i8080_ClrCnt(int slot, int ch) { I8080(slot); s->base[ch & 7] = s->cnt[ch & 7]; return (0); }
+int i8080_ClrCnt(int slot, int ch) { I8080(slot); clear_count(s, ch); return (0); }
 int i8080_ReadFreq(int slot, int ch, float *f) { I8080(slot); *f = (float)s->freq[ch & 7]; return (0); }
 int i8080_ReadDiXor(int slot, short *di) { I8080(slot); *di = (short)(s->di ^ (WORD)s->xor_reg); return (0); }
 int i8080_ReadDiXorLp(int slot, short *di) { return (i8080_ReadDiXor(slot, di)); }
@@ -298,14 +303,9 @@ void i8080_AutoScan(void) { }
 /* ---- UARTCE.dll: COM ports; the 87K module in the slot chosen by ChangeSlotTo87K answers ---- */
 WORD Open_Com(BYTE port, DWORD baud, BYTE data, BYTE parity, BYTE stop) { com_open[port] = 1; return (0); }
 WORD Close_Com(BYTE port) { com_open[port] = 0; return (0); }
-static int hex2(const char *p)
-{
-    char h[3] = {p[0], p[1], 0};
-    return ((int)strtol(h, NULL, 16));
-}
 WORD Send_Receive_Cmd(BYTE port, char *cmd, char *result, WORD timeout, WORD checksum, WORD *wt)
 {
-    struct slot *s = com_open[port] ? used(slot87) : NULL;
+    struct slot *s = module87(port);
     result[0] = 0;
     if (!s)
         return (1);
@@ -325,7 +325,7 @@ WORD Send_Receive_Cmd(BYTE port, char *cmd, char *result, WORD timeout, WORD che
 }
 
 /* ---- I7000CE.dll: I-87K modules; full scale 10 for analog codes and percentages ---- */
-#define I87K(w) struct slot *s = com_open[(BYTE)(w)[0]] ? used(slot87) : NULL; if (!s) return (1)
+#define I87K(w) struct slot *s = module87((BYTE)(w)[0]); if (!s) return (1)
 #define CH(c) ((c) & 7)
 static DWORD code(double v) { return ((WORD)(short)(int)(v / 10 * 32767)); }
 WORD DigitalOut_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); s->dout = w[5]; return (0); }
@@ -336,7 +336,7 @@ WORD DigitalIn_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); w[5] = s
 WORD DigitalInLatch_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); w[7] = w[5] ? s->di : ~s->di; return (0); }
 WORD ClearDigitalInLatch_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); return (0); }
 WORD DigitalInCounterRead_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); w[7] = count(s, w[5]); return (0); }
-WORD ClearDigitalInCounter_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); s->base[CH(w[5])] = s->cnt[CH(w[5])]; return (0); }
+WORD ClearDigitalInCounter_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); clear_count(s, w[5]); return (0); }
 
 WORD AnalogIn_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); f[0] = (float)s->ai[CH(w[5])]; return (0); }
 WORD AnalogInHex_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); w[7] = code(s->ai[CH(w[5])]); return (0); }
