@@ -327,7 +327,7 @@ WORD Send_Receive_Cmd(BYTE port, char *cmd, char *result, WORD timeout, WORD che
 /* ---- I7000CE.dll: I-87K modules; full scale 10 for analog codes and percentages ---- */
 #define I87K(w) struct slot *s = module87((BYTE)(w)[0]); if (!s) return (1)
 #define CH(c) ((c) & 7)
-static DWORD code(double v) { return ((WORD)(short)(int)(v / 10 * 32767)); }
+static DWORD code(double v) { v = v / 10 * 32767; return ((WORD)(short)(int)(v < 0 ? v - 0.5 : v + 0.5)); }
 WORD DigitalOut_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); s->dout = w[5]; return (0); }
 WORD DigitalBitOut_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); set_bit(slot87, w[7], w[8]); return (0); }
 WORD DigitalOutReadBack_87K(DWORD *w, float *f, char *snd, char *rcv) { I87K(w); w[5] = s->dout; return (0); }

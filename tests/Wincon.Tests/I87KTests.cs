@@ -40,7 +40,7 @@ namespace Wincon.Tests
             Assert.Equal(0, Wcon.i87017.AnalogIn(1, 1, out value));
             Assert.Equal(-2.25f, value);
             Assert.Equal(0, Wcon.i87017.AnalogInHex(1, 1, out code));
-            Assert.Equal(0xE334, code); // -7372: -2.25 V of 10 V as a signed 16-bit code
+            Assert.Equal(0xE333, code); // -7373: -2.25 V of 10 V as a signed 16-bit code
             Assert.Equal(0, Wcon.i87017.AnalogInFsr(1, 3, out value));
             Assert.Equal(97.5f, value);
             Assert.Equal(0, Wcon.i87017.AnalogIn_All(1, 0, all));
@@ -119,9 +119,12 @@ namespace Wincon.Tests
 
             Assert.Equal(0, Wcon.i87022.AnalogOut(6, 0, 2.5f));
             Assert.Equal(0, Wcon.i87022.AnalogOutReadBackHex(6, 0, out code));
-            Assert.Equal(8191, code);
+            Assert.Equal(8192, code);
             Assert.Equal(0, Wcon.i87022.AnalogOutReadBackFsr(6, 0, out value));
             Assert.Equal(25f, value);
+            Assert.Equal(0, Wcon.i87022.AnalogOutHex(6, 0, 0x4000));
+            Assert.Equal(0, Wcon.i87022.AnalogOutReadBackHex(6, 0, out code));
+            Assert.Equal(0x4000, code);
 
             Assert.Equal(0, Wcon.i87026.AnalogOutHex(6, 2, 16383));
             Assert.Equal(0, Wcon.i87026.AnalogOutReadBack(6, 2, out value));
