@@ -12,16 +12,16 @@ namespace Wincon.Tests
             ulong serial;
 
             Assert.Equal(0, Wcon.System.GetNameOfModule(0, ref text));
-            Assert.Equal("8017H", text.TrimEnd('\0'));
+            Assert.Equal("8017H", text);
             text = "";
             Assert.Equal(-1, Wcon.System.GetNameOfModule(7, ref text));
 
             text = "";
             Wcon.System.GetOSversion(ref text);
-            Assert.Equal("WinCE 5.0 Test", text.TrimEnd('\0'));
+            Assert.Equal("WinCE 5.0 Test", text);
             text = "";
             Wcon.System.GetSDKversion(ref text);
-            Assert.Equal("2.3.4", text.TrimEnd('\0'));
+            Assert.Equal("2.3.4", text);
 
             Assert.Equal(0, Wcon.System.GetSystemSerialNumber(out serial));
             Assert.Equal(0x0123456789ABCDEFUL, serial);

@@ -386,7 +386,7 @@ namespace Wincon
                 short stRet;
                 byte[] b = new byte[10];
                 stRet = LANNOTRA.GetNameOfModule(slot, b);
-                for (int i = 0; i < b.Length; i++) string1 += (char)b[i];
+                for (int i = 0; i < b.Length && b[i] != 0; i++) string1 += (char)b[i];
                 return stRet;
             }
 
@@ -394,14 +394,14 @@ namespace Wincon
             {
                 char[] Version = new char[40]; // data buffer
                 LANNOTRA.GetOSversion(Version);
-                for (int i = 0; i < Version.Length; i++) string1 += (char)Version[i];
+                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
             }
 
             public static void GetSDKversion(ref string string1)
             {
                 char[] Version = new char[40]; // data buffer
                 LANNOTRA.GetSDKversion(Version);
-                for (int i = 0; i < Version.Length; i++) string1 += (char)Version[i];
+                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
             }
 
             public static short GetSystemSerialNumber(out ulong sn)
