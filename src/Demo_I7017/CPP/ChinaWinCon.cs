@@ -97,7 +97,7 @@ namespace Wincon
                  public static extern ushort ReadCounterStatus([In, Out]uint[] wBuf, [In, Out]float[] fBuf, [In, Out]byte[] szSend, [In, Out]byte[] szReceive);
         }
         
-        private class LANNOTRA
+        private class WinconSDK
         {
             [DllImport("WinconSDK.dll")]
                  public static extern void GetOSversion([In, Out] char[] lpVersion);
@@ -385,7 +385,7 @@ namespace Wincon
             {
                 short stRet;
                 byte[] b = new byte[10];
-                stRet = LANNOTRA.GetNameOfModule(slot, b);
+                stRet = WinconSDK.GetNameOfModule(slot, b);
                 for (int i = 0; i < b.Length && b[i] != 0; i++) string1 += (char)b[i];
                 return stRet;
             }
@@ -393,14 +393,14 @@ namespace Wincon
             public static void GetOSversion(ref string string1)
             {
                 char[] Version = new char[40]; // data buffer
-                LANNOTRA.GetOSversion(Version);
+                WinconSDK.GetOSversion(Version);
                 for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
             }
 
             public static void GetSDKversion(ref string string1)
             {
                 char[] Version = new char[40]; // data buffer
-                LANNOTRA.GetSDKversion(Version);
+                WinconSDK.GetSDKversion(Version);
                 for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
             }
 
@@ -408,7 +408,7 @@ namespace Wincon
             {
                 short stRet;
                 byte[] b = new byte[8];
-                stRet = LANNOTRA.GetSystemSerialNumber(b);
+                stRet = WinconSDK.GetSystemSerialNumber(b);
                 sn = ((((ulong)b[0]) << 56) & 0xFF00000000000000) +
                      ((((ulong)b[1]) << 48) & 0x00FF000000000000) +
                      ((((ulong)b[2]) << 40) & 0x0000FF0000000000) +
@@ -465,7 +465,7 @@ namespace Wincon
 
             public static bool DI_32_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_32_BW(slot, channel);
+                return WinconSDK.DI_32_BW(slot, channel);
             }
         }
 
@@ -476,7 +476,7 @@ namespace Wincon
 
             public static bool DI_16_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_16_BW(slot, channel);
+                return WinconSDK.DI_16_BW(slot, channel);
             }
         }
 
@@ -487,7 +487,7 @@ namespace Wincon
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -498,7 +498,7 @@ namespace Wincon
 
             public static bool DI_16_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_16_BW(slot, channel);
+                return WinconSDK.DI_16_BW(slot, channel);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Wincon
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -520,12 +520,12 @@ namespace Wincon
 
             public static void DO_16_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_16_BW(slot, channel, data);
+                WinconSDK.DO_16_BW(slot, channel, data);
             }
 
             public static ushort DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_16_RB(slot));
+                return (WinconSDK.DO_16_RB(slot));
             }
         }
 
@@ -540,12 +540,12 @@ namespace Wincon
 
             public static void DO_32_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_32_BW(slot, channel, data);
+                WinconSDK.DO_32_BW(slot, channel, data);
             }
 
             public static uint DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_32_RB(slot));
+                return (WinconSDK.DO_32_RB(slot));
             }
         }
 
@@ -556,12 +556,12 @@ namespace Wincon
 
             public static void DO_16_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_16_BW(slot, channel, data);
+                WinconSDK.DO_16_BW(slot, channel, data);
             }
 
             public static ushort DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_16_RB(slot));
+                return (WinconSDK.DO_16_RB(slot));
             }
         }
 
@@ -572,12 +572,12 @@ namespace Wincon
 
             public static void DO_16_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_16_BW(slot, channel, data);
+                WinconSDK.DO_16_BW(slot, channel, data);
             }
 
             public static ushort DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_16_RB(slot));
+                return (WinconSDK.DO_16_RB(slot));
             }
         }
 
@@ -588,12 +588,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -604,12 +604,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -620,12 +620,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -636,12 +636,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -652,12 +652,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -668,12 +668,12 @@ namespace Wincon
 
             public static void DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DO_8_BW(slot, channel, data);
+                WinconSDK.DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DO_8_RB(slot));
+                return (WinconSDK.DO_8_RB(slot));
             }
         }
 
@@ -687,17 +687,17 @@ namespace Wincon
 
             public static void DIO_DO_16_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_16_BW(slot, channel, data);
+                WinconSDK.DIO_DO_16_BW(slot, channel, data);
             }
 
             public static ushort DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_16_RB(slot));
+                return (WinconSDK.DIO_DO_16_RB(slot));
             }
 
             public static bool DI_16_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_16_BW(slot, channel);
+                return WinconSDK.DI_16_BW(slot, channel);
             }
         }
 
@@ -711,17 +711,17 @@ namespace Wincon
 
             public static void DIO_DO_16_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_16_BW(slot, channel, data);
+                WinconSDK.DIO_DO_16_BW(slot, channel, data);
             }
 
             public static ushort DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_16_RB(slot));
+                return (WinconSDK.DIO_DO_16_RB(slot));
             }
 
             public static bool DI_16_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_16_BW(slot, channel);
+                return WinconSDK.DI_16_BW(slot, channel);
             }
         }
 
@@ -735,17 +735,17 @@ namespace Wincon
 
             public static void DIO_DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_8_BW(slot, channel, data);
+                WinconSDK.DIO_DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_8_RB(slot));
+                return (WinconSDK.DIO_DO_8_RB(slot));
             }
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -759,17 +759,17 @@ namespace Wincon
 
             public static void DIO_DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_8_BW(slot, channel, data);
+                WinconSDK.DIO_DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_8_RB(slot));
+                return (WinconSDK.DIO_DO_8_RB(slot));
             }
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -783,17 +783,17 @@ namespace Wincon
 
             public static void DIO_DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_8_BW(slot, channel, data);
+                WinconSDK.DIO_DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_8_RB(slot));
+                return (WinconSDK.DIO_DO_8_RB(slot));
             }
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -807,17 +807,17 @@ namespace Wincon
 
             public static void DIO_DO_8_Bit(int slot, int channel, bool data)
             {
-                LANNOTRA.DIO_DO_8_BW(slot, channel, data);
+                WinconSDK.DIO_DO_8_BW(slot, channel, data);
             }
 
             public static byte DigitalOutReadBack(int slot)
             {
-                return (LANNOTRA.DIO_DO_8_RB(slot));
+                return (WinconSDK.DIO_DO_8_RB(slot));
             }
 
             public static bool DI_8_Bit(int slot, int channel)
             {
-                return LANNOTRA.DI_8_BW(slot, channel);
+                return WinconSDK.DI_8_BW(slot, channel);
             }
         }
 
@@ -825,49 +825,49 @@ namespace Wincon
         {
             public static void Initial(int Slot)
             {
-                LANNOTRA.I8024_Initial(Slot);
+                WinconSDK.I8024_Initial(Slot);
             }
 
             public static void VoltageHexOut(int slot, int ch, short data)
             {
-                LANNOTRA.I8024_VoltageHexOut(slot, ch, data);
+                WinconSDK.I8024_VoltageHexOut(slot, ch, data);
             }
 
             public static void CurrentHexOut(int slot, int ch, short data)
             {
-                LANNOTRA.I8024_CurrentHexOut(slot, ch, data);
+                WinconSDK.I8024_CurrentHexOut(slot, ch, data);
             }
 
             public static short VoltageHexOutReadBack(int slot, int ch)
             {
-                return (LANNOTRA.I8024_VoltageHexOutReadBack(slot, ch));
+                return (WinconSDK.I8024_VoltageHexOutReadBack(slot, ch));
             }
 
             public static short CurrentHexOutReadBack(int slot, int ch)
             {
-                return (LANNOTRA.I8024_CurrentHexOutReadBack(slot, ch));
+                return (WinconSDK.I8024_CurrentHexOutReadBack(slot, ch));
             }
 
             public static void VoltageOut(int slot, int ch, float data)
             {
-                LANNOTRA.I8024_VoltageHexOut(slot, ch, ((short)((data + 10.26f) * 798.78107f)));
+                WinconSDK.I8024_VoltageHexOut(slot, ch, ((short)((data + 10.26f) * 798.78107f)));
             }
 
             public static void CurrentOut(int slot, int ch, float data)
             {
-                LANNOTRA.I8024_CurrentHexOut(slot, ch, ((short)(8192f + (data / 20f) * 8191f)));
+                WinconSDK.I8024_CurrentHexOut(slot, ch, ((short)(8192f + (data / 20f) * 8191f)));
             }
 
             public static float VoltageOutReadBack(int slot, int ch)
             {
-                short n = LANNOTRA.I8024_VoltageHexOutReadBack(slot, ch);
+                short n = WinconSDK.I8024_VoltageHexOutReadBack(slot, ch);
                 float value = (float)((n / 798.78107f) - 10.26f);
                 return (value);
             }
 
             public static float CurrentOutReadBack(int slot, int ch)
             {
-                short n = LANNOTRA.I8024_CurrentHexOutReadBack(slot, ch);
+                short n = WinconSDK.I8024_CurrentHexOutReadBack(slot, ch);
                 float value = (float)(((n - 8192f) / 8191f) * 20);
                 return (value);
             }
@@ -880,17 +880,17 @@ namespace Wincon
 
             public static void Initial(int slot)
             {
-                LANNOTRA.Init_8017H(slot);
+                WinconSDK.Init_8017H(slot);
             }
 
             public static void Set_Channel_Gain_Mode(int slot, int ch, short gain, short mode)
             {
-                LANNOTRA.Set_8017H_Channel_Gain_Mode(slot, ch, gain, mode);
+                WinconSDK.Set_8017H_Channel_Gain_Mode(slot, ch, gain, mode);
             }
 
             public static void Set_LED(int slot, ushort led)
             {
-                LANNOTRA.Set_8017H_LED(slot, led);
+                WinconSDK.Set_8017H_LED(slot, led);
             }
 
             public static float Get_AD_FValue(int gain)
@@ -935,42 +935,42 @@ namespace Wincon
         {
             public static byte REGISTRATION(byte cardNo, int slot)
             {
-                return (LANNOTRA.i8090_REGISTRATION(cardNo, slot));
+                return (WinconSDK.i8090_REGISTRATION(cardNo, slot));
             }
 
             public static void INIT_CARD(byte cardNo, byte x_mode, byte y_mode, byte z_mode)
             {
-                LANNOTRA.i8090_INIT_CARD(cardNo, x_mode, y_mode, z_mode);
+                WinconSDK.i8090_INIT_CARD(cardNo, x_mode, y_mode, z_mode);
             }
 
             public static ushort GET_ENCODER(byte cardNo, byte axis)
             {
-                return (LANNOTRA.i8090_GET_ENCODER(cardNo, axis));
+                return (WinconSDK.i8090_GET_ENCODER(cardNo, axis));
             }
 
             public static void RESET_ENCODER(byte cardNo, byte axis)
             {
-                LANNOTRA.i8090_RESET_ENCODER(cardNo, axis);
+                WinconSDK.i8090_RESET_ENCODER(cardNo, axis);
             }
 
             public static byte GET_INDEX(byte cardNo)
             {
-                return (LANNOTRA.i8090_GET_INDEX(cardNo));
+                return (WinconSDK.i8090_GET_INDEX(cardNo));
             }
 
             public static void ENCODER32_ISR(byte cardNo)
             {
-                LANNOTRA.i8090_ENCODER32_ISR(cardNo);
+                WinconSDK.i8090_ENCODER32_ISR(cardNo);
             }
 
             public static void RESET_ENCODER32(byte cardNo, byte axis)
             {
-                LANNOTRA.i8090_RESET_ENCODER32(cardNo, axis);
+                WinconSDK.i8090_RESET_ENCODER32(cardNo, axis);
             }
 
             public static int GET_ENCODER32(byte cardNo, byte axis)
             {
-                return (LANNOTRA.i8090_GET_ENCODER32(cardNo, axis));
+                return (WinconSDK.i8090_GET_ENCODER32(cardNo, axis));
             }
         }
 
@@ -978,162 +978,162 @@ namespace Wincon
         {
             public static byte REGISTRATION(byte cardNo, int slot)
             {
-                return (LANNOTRA.i8091_REGISTRATION(cardNo, slot));
+                return (WinconSDK.i8091_REGISTRATION(cardNo, slot));
             }
 
             public static byte LIMIT_X(byte cardNo)
             {
-                return (LANNOTRA.i8091_LIMIT_X(cardNo));
+                return (WinconSDK.i8091_LIMIT_X(cardNo));
             }
 
             public static byte LIMIT_Y(byte cardNo)
             {
-                return (LANNOTRA.i8091_LIMIT_Y(cardNo));
+                return (WinconSDK.i8091_LIMIT_Y(cardNo));
             }
 
             public static void WAIT_X(byte cardNo)
             {
-                LANNOTRA.i8091_WAIT_X(cardNo);
+                WinconSDK.i8091_WAIT_X(cardNo);
             }
 
             public static byte IS_X_STOP(byte cardNo)
             {
-                return (LANNOTRA.i8091_IS_X_STOP(cardNo));
+                return (WinconSDK.i8091_IS_X_STOP(cardNo));
             }
 
             public static void WAIT_Y(byte cardNo)
             {
-                LANNOTRA.i8091_WAIT_Y(cardNo);
+                WinconSDK.i8091_WAIT_Y(cardNo);
             }
 
             public static byte IS_Y_STOP(byte cardNo)
             {
-                return (LANNOTRA.i8091_IS_Y_STOP(cardNo));
+                return (WinconSDK.i8091_IS_Y_STOP(cardNo));
             }
 
             public static void SET_VAR(byte cardNo, byte set_DDA_cycle, byte set_Acc_Dec, ushort set_Low_Speed, ushort set_High_Speed)
             {
-                LANNOTRA.i8091_SET_VAR(cardNo, set_DDA_cycle, set_Acc_Dec, set_Low_Speed, set_High_Speed);
+                WinconSDK.i8091_SET_VAR(cardNo, set_DDA_cycle, set_Acc_Dec, set_Low_Speed, set_High_Speed);
             }
 
             public static void SET_DEFDIR(byte cardNo, byte defdirX, byte defdirY)
             {
-                LANNOTRA.i8091_SET_DEFDIR(cardNo, defdirX, defdirY);
+                WinconSDK.i8091_SET_DEFDIR(cardNo, defdirX, defdirY);
             }
 
             public static void SET_MODE(byte cardNo, byte modeX, byte modeY)
             {
-                LANNOTRA.i8091_SET_MODE(cardNo, modeX, modeY);
+                WinconSDK.i8091_SET_MODE(cardNo, modeX, modeY);
             }
 
             public static void SET_SERVO_ON(byte cardNo, byte sonX, byte sonY)
             {
-                LANNOTRA.i8091_SET_SERVO_ON(cardNo, sonX, sonY);
+                WinconSDK.i8091_SET_SERVO_ON(cardNo, sonX, sonY);
             }
 
             public static void SET_NC(byte cardNo, byte sw)
             {
-                LANNOTRA.i8091_SET_NC(cardNo, sw);
+                WinconSDK.i8091_SET_NC(cardNo, sw);
             }
 
             public static void STOP_X(byte cardNo)
             {
-                LANNOTRA.i8091_STOP_X(cardNo);
+                WinconSDK.i8091_STOP_X(cardNo);
             }
 
             public static void STOP_Y(byte cardNo)
             {
-                LANNOTRA.i8091_STOP_Y(cardNo);
+                WinconSDK.i8091_STOP_Y(cardNo);
             }
 
             public static void RESET_SYSTEM(byte cardNo)
             {
-                LANNOTRA.i8091_RESET_SYSTEM(cardNo);
+                WinconSDK.i8091_RESET_SYSTEM(cardNo);
             }
 
             public static void STOP_ALL(byte cardNo)
             {
-                LANNOTRA.i8091_STOP_ALL(cardNo);
+                WinconSDK.i8091_STOP_ALL(cardNo);
             }
 
             public static void EMG_STOP(byte cardNo)
             {
-                LANNOTRA.i8091_EMG_STOP(cardNo);
+                WinconSDK.i8091_EMG_STOP(cardNo);
             }
 
             public static void LSP_ORG(byte cardNo, byte DIR, byte AXIS)
             {
-                LANNOTRA.i8091_LSP_ORG(cardNo, DIR, AXIS);
+                WinconSDK.i8091_LSP_ORG(cardNo, DIR, AXIS);
             }
 
             public static void HSP_ORG(byte cardNo, byte DIR, byte AXIS)
             {
-                LANNOTRA.i8091_HSP_ORG(cardNo, DIR, AXIS);
+                WinconSDK.i8091_HSP_ORG(cardNo, DIR, AXIS);
             }
 
             public static void LSP_PULSE_MOVE(byte cardNo, byte AXIS, int pulseN)
             {
-                LANNOTRA.i8091_LSP_PULSE_MOVE(cardNo, AXIS, pulseN);
+                WinconSDK.i8091_LSP_PULSE_MOVE(cardNo, AXIS, pulseN);
             }
 
             public static void HSP_PULSE_MOVE(byte cardNo, byte AXIS, int pulseN)
             {
-                LANNOTRA.i8091_HSP_PULSE_MOVE(cardNo, AXIS, pulseN);
+                WinconSDK.i8091_HSP_PULSE_MOVE(cardNo, AXIS, pulseN);
             }
 
             public static void LSP_MOVE(byte cardNo, byte DIR, byte AXIS)
             {
-                LANNOTRA.i8091_LSP_MOVE(cardNo, DIR, AXIS);
+                WinconSDK.i8091_LSP_MOVE(cardNo, DIR, AXIS);
             }
 
             public static void HSP_MOVE(byte cardNo, byte DIR, byte AXIS)
             {
-                LANNOTRA.i8091_HSP_MOVE(cardNo, DIR, AXIS);
+                WinconSDK.i8091_HSP_MOVE(cardNo, DIR, AXIS);
             }
 
             public static void CSP_MOVE(byte cardNo, byte DIR, byte AXIS, ushort move_speed)
             {
-                LANNOTRA.i8091_CSP_MOVE(cardNo, DIR, AXIS, move_speed);
+                WinconSDK.i8091_CSP_MOVE(cardNo, DIR, AXIS, move_speed);
             }
 
             public static void SLOW_DOWN(byte cardNo, byte AXIS)
             {
-                LANNOTRA.i8091_SLOW_DOWN(cardNo, AXIS);
+                WinconSDK.i8091_SLOW_DOWN(cardNo, AXIS);
             }
 
             public static void SLOW_STOP(byte cardNo, byte AXIS)
             {
-                LANNOTRA.i8091_SLOW_STOP(cardNo, AXIS);
+                WinconSDK.i8091_SLOW_STOP(cardNo, AXIS);
             }
 
             public static void INTP_PULSE(byte cardNo, short Xpulse, short Ypulse)
             {
-                LANNOTRA.i8091_INTP_PULSE(cardNo, Xpulse, Ypulse);
+                WinconSDK.i8091_INTP_PULSE(cardNo, Xpulse, Ypulse);
             }
 
             public static void INTP_LINE(byte cardNo, int Xpulse, int Ypulse)
             {
-                LANNOTRA.i8091_INTP_LINE(cardNo, Xpulse, Ypulse);
+                WinconSDK.i8091_INTP_LINE(cardNo, Xpulse, Ypulse);
             }
 
             public static void INTP_LINE02(byte cardNo, int x, int y, ushort speed, byte acc_mode)
             {
-                LANNOTRA.i8091_INTP_LINE02(cardNo, x, y, speed, acc_mode);
+                WinconSDK.i8091_INTP_LINE02(cardNo, x, y, speed, acc_mode);
             }
 
             public static void INTP_CIRCLE02(byte cardNo, int x, int y, byte dir, ushort speed, byte acc_mode)
             {
-                LANNOTRA.i8091_INTP_CIRCLE02(cardNo, x, y, dir, speed, acc_mode);
+                WinconSDK.i8091_INTP_CIRCLE02(cardNo, x, y, dir, speed, acc_mode);
             }
 
             public static void INTP_ARC02(byte cardNo, int x, int y, int R, byte dir, ushort speed, byte acc_mode)
             {
-                LANNOTRA.i8091_INTP_ARC02(cardNo, x, y, R, dir, speed, acc_mode);
+                WinconSDK.i8091_INTP_ARC02(cardNo, x, y, R, dir, speed, acc_mode);
             }
 
             public static byte INTP_STOP()
             {
-                return (LANNOTRA.i8091_INTP_STOP());
+                return (WinconSDK.i8091_INTP_STOP());
             }
         }
 
@@ -1141,102 +1141,102 @@ namespace Wincon
         {
             public static int InitDriver(int Slot)
             {
-                return (LANNOTRA.i8080_InitDriver(Slot));
+                return (WinconSDK.i8080_InitDriver(Slot));
             }
 
             public static int ReadDiXor(int Slot, out short Di)
             {
-                return (LANNOTRA.i8080_ReadDiXor(Slot, out Di));
+                return (WinconSDK.i8080_ReadDiXor(Slot, out Di));
             }
 
             public static int ReadDiXorLp(int Slot, out short Di)
             {
-                return (LANNOTRA.i8080_ReadDiXorLp(Slot, out Di));
+                return (WinconSDK.i8080_ReadDiXorLp(Slot, out Di));
             }
 
             public static int ReadXorRegister(int Slot, out short XorVal)
             {
-                return (LANNOTRA.i8080_ReadXorRegister(Slot, out XorVal));
+                return (WinconSDK.i8080_ReadXorRegister(Slot, out XorVal));
             }
 
             public static int SetXorRegister(int Slot, short XorVal)
             {
-                return (LANNOTRA.i8080_SetXorRegister(Slot, XorVal));
+                return (WinconSDK.i8080_SetXorRegister(Slot, XorVal));
             }
 
             public static int EepWriteEnable(int Slot)
             {
-                return (LANNOTRA.i8080_EepWriteEnable(Slot));
+                return (WinconSDK.i8080_EepWriteEnable(Slot));
             }
 
             public static int EepWriteDisable(int Slot)
             {
-                return (LANNOTRA.i8080_EepWriteDisable(Slot));
+                return (WinconSDK.i8080_EepWriteDisable(Slot));
             }
 
             public static int EepWriteWord(int Slot, short Addr, short Hi, short Lo)
             {
-                return (LANNOTRA.i8080_EepWriteWord(Slot, Addr, Hi, Lo));
+                return (WinconSDK.i8080_EepWriteWord(Slot, Addr, Hi, Lo));
             }
 
             public static int EepReadWord(int Slot, short Addr, out short Hi, out short Lo)
             {
-                return (LANNOTRA.i8080_EepReadWord(Slot, Addr, out Hi, out Lo));
+                return (WinconSDK.i8080_EepReadWord(Slot, Addr, out Hi, out Lo));
             }
 
             public static int ReadChannelMode(int Slot, int Channel, out short Mode)
             {
-                return (LANNOTRA.i8080_ReadChannelMode(Slot, Channel, out Mode));
+                return (WinconSDK.i8080_ReadChannelMode(Slot, Channel, out Mode));
             }
 
             public static int SetChannelMode(int Slot, int Channel, short Mode)
             {
-                return (LANNOTRA.i8080_SetChannelMode(Slot, Channel, Mode));
+                return (WinconSDK.i8080_SetChannelMode(Slot, Channel, Mode));
             }
 
             public static int ReadFreq(int Slot, int Channel, out float f)
             {
-                return (LANNOTRA.i8080_ReadFreq(Slot, Channel, out f));
+                return (WinconSDK.i8080_ReadFreq(Slot, Channel, out f));
             }
 
             public static int ReadCntUp(int Slot, int Channel, out uint Cnt32U, out ushort Overflow)
             {
-                return (LANNOTRA.i8080_ReadCntUp(Slot, Channel, out Cnt32U, out Overflow));
+                return (WinconSDK.i8080_ReadCntUp(Slot, Channel, out Cnt32U, out Overflow));
             }
 
             public static int ReadCntUpDown(int Slot, int Channel, out uint Cnt32U, out ushort Overflow)
             {
-                return (LANNOTRA.i8080_ReadCntUpDown(Slot, Channel, out Cnt32U, out Overflow));
+                return (WinconSDK.i8080_ReadCntUpDown(Slot, Channel, out Cnt32U, out Overflow));
             }
 
             public static int SetLowPassUs(int Slot, int Channel, ushort Us)
             {
-                return (LANNOTRA.i8080_SetLowPassUs(Slot, Channel, Us));
+                return (WinconSDK.i8080_SetLowPassUs(Slot, Channel, Us));
             }
 
             public static int ReadLowPassUs(int Slot, int Channel, out ushort Us)
             {
-                return (LANNOTRA.i8080_ReadLowPassUs(Slot, Channel, out Us));
+                return (WinconSDK.i8080_ReadLowPassUs(Slot, Channel, out Us));
             }
 
             public static int ClrCnt(int Slot, int Channel)
             {
-                return (LANNOTRA.i8080_ClrCnt(Slot, Channel));
+                return (WinconSDK.i8080_ClrCnt(Slot, Channel));
             }
 
             public static int ReadFreqConfiguration(int Slot, out short AutoTT, out short AutoVV, out short LowTT, out short LowVV, out short HighTT, out short HighVV)
             {
-                return (LANNOTRA.i8080_ReadFreqConfiguration(Slot, out AutoTT, out AutoVV, out LowTT, out LowVV, out HighTT, out HighVV));
+                return (WinconSDK.i8080_ReadFreqConfiguration(Slot, out AutoTT, out AutoVV, out LowTT, out LowVV, out HighTT, out HighVV));
             }
 
             public static int SetFreqConfiguration(int Slot, short AutoTT, short AutoVV, short LowTT, short LowVV, short HighTT, short HighVV)
             {
-                return (LANNOTRA.i8080_SetFreqConfiguration(Slot, AutoTT, AutoVV, LowTT, LowVV, HighTT, HighVV));
+                return (WinconSDK.i8080_SetFreqConfiguration(Slot, AutoTT, AutoVV, LowTT, LowVV, HighTT, HighVV));
             }
 
             public static void AutoScan()
             {
-                LANNOTRA.i8080_AutoScan();
+                WinconSDK.i8080_AutoScan();
             }
         }
         
