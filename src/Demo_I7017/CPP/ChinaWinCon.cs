@@ -394,14 +394,14 @@ namespace Wincon
             {
                 char[] Version = new char[40]; // data buffer
                 WinconSDK.GetOSversion(Version);
-                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
+                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += Version[i];
             }
 
             public static void GetSDKversion(ref string string1)
             {
                 char[] Version = new char[40]; // data buffer
                 WinconSDK.GetSDKversion(Version);
-                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += (char)Version[i];
+                for (int i = 0; i < Version.Length && Version[i] != 0; i++) string1 += Version[i];
             }
 
             public static short GetSystemSerialNumber(out ulong sn)
@@ -861,15 +861,13 @@ namespace Wincon
             public static float VoltageOutReadBack(int slot, int ch)
             {
                 short n = WinconSDK.I8024_VoltageHexOutReadBack(slot, ch);
-                float value = (float)((n / 798.78107f) - 10.26f);
-                return (value);
+                return ((n / 798.78107f) - 10.26f);
             }
 
             public static float CurrentOutReadBack(int slot, int ch)
             {
                 short n = WinconSDK.I8024_CurrentHexOutReadBack(slot, ch);
-                float value = (float)(((n - 8192f) / 8191f) * 20);
-                return (value);
+                return (((n - 8192f) / 8191f) * 20);
             }
         }
 
@@ -3144,7 +3142,7 @@ namespace Wincon
                 System.ChangeSlotTo87K(slot);
 
                 errorCode = I87K.ReadCounter(wBuf, fBuf, szSend, szReceive);
-                CounterValue = (uint)wBuf[9];
+                CounterValue = wBuf[9];
 
                 return errorCode;
             }
@@ -3163,7 +3161,7 @@ namespace Wincon
                 System.ChangeSlotTo87K(slot);
 
                 errorCode = I87K.ReadCounter(wBuf, fBuf, szSend, szReceive);
-                CounterValue = (uint)wBuf[9];
+                CounterValue = wBuf[9];
                 Overflow = (byte)wBuf[10];
 
                 return errorCode;
@@ -3182,7 +3180,7 @@ namespace Wincon
                 System.ChangeSlotTo87K(slot);
 
                 errorCode = I87K.ReadFreq(wBuf, fBuf, szSend, szReceive);
-                FreqValue = (uint)wBuf[9];
+                FreqValue = wBuf[9];
 
                 return errorCode;
             }
